@@ -1,11 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using GooglePlayGames;
-using GooglePlayGames.BasicApi;
-using GooglePlayGames.BasicApi.SavedGame;
 using UnityEngine.SocialPlatforms;
-using UnityEngine.SocialPlatforms.GameCenter;
-using UnityEngine.SocialPlatforms.Impl;
 
 /// <summary>
 /// Signs the player in to Google Play Games, posts per-level best scores and unlocks achievements.
