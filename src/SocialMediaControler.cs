@@ -217,14 +217,14 @@ public class SocialMediaControler : MonoBehaviour
 
 
 		if (userProfileJson.Provider == Provider.FACEBOOK) {
-			SoomlaProfile.UpdateStatus (Provider.FACEBOOK, "hola soy el juego dentro de facebook", null, null, true); 
+			SoomlaProfile.UpdateStatus (Provider.FACEBOOK, IdiomController.instance.publishon(), null, null, true); 
 
 			
 			logOut(Provider.FACEBOOK); 
 		} else if (userProfileJson.Provider == Provider.TWITTER) {
 
 
-			SoomlaProfile.UpdateStatus (Provider.TWITTER, "hola status de prueba", null, null, true); 
+			SoomlaProfile.UpdateStatus (Provider.TWITTER, IdiomController.instance.publishon(), null, null, true); 
 
 
 			

@@ -61,8 +61,40 @@ public static class Game {
 		Assert.True (Host.Press (button), "no active button " + button);
 	}
 
+	/// <summary>
+	/// What the stand-ins print to standard output while the action runs.
+	/// </summary>
+	public static string Printed (Action action) {
+		TextWriter console = Console.Out;
+		var output = new StringWriter ();
+		Console.SetOut (output);
+		try {
+			action ();
+		} finally {
+			Console.SetOut (console);
+		}
+		return output.ToString ();
+	}
+
+	/// <summary>
+	/// Sets the local time zone so that the clock reads about noon, and a test can put a last
+	/// share or video on the day before at a later hour.
+	/// </summary>
+	public static void LocalNoon () {
+		int offset = 12 - DateTime.UtcNow.Hour;
+		Environment.SetEnvironmentVariable ("TZ", "Etc/GMT" + (offset > 0 ? "-" : "+") + Math.Abs (offset));
+		TimeZoneInfo.ClearCachedData ();
+	}
+
 	public static GameObject Find (string name) {
 		return UnityEngine.Object.FindObjectsOfType<GameObject> ().First (o => o.name == name);
+	}
+
+	/// <summary>
+	/// Whether a live, active object has that name.
+	/// </summary>
+	public static bool Shown (string name) {
+		return UnityEngine.Object.FindObjectsOfType<GameObject> ().Any (o => o.name == name);
 	}
 
 	public static string TextOf (string name) {
