@@ -1,6 +1,7 @@
 // The host: plays the engine's part for the game's scripts. It builds the first scene and reads the
 // player's commands, one a line, from standard input until it ends.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -47,14 +48,14 @@ public static class Host {
 		}
 		switch (words [0]) {
 		case "wait":
-			if (words.Length == 2 && float.TryParse (words [1], out float seconds)) {
+			if (words.Length == 2 && float.TryParse (words [1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) {
 				Wait (seconds);
 				return "";
 			}
 			break;
 		case "tap":
 		case "click":
-			if (words.Length == 3 && float.TryParse (words [1], out float x) && float.TryParse (words [2], out float y)) {
+			if (words.Length == 3 && float.TryParse (words [1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) && float.TryParse (words [2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) {
 				if (words [0] == "tap") {
 					Engine.Tap (x, y);
 				} else {

@@ -137,7 +137,7 @@ public class AdsController : MonoBehaviour {
 			else{
 				// Hour-of-day difference. Example: watched at 18:00 and now 14:00 gives 4.
 				difHour = GameController.instance.DateTimeForWatchVideoRewarded.Hour - System.DateTime.Now.Hour;
-				LogrosControler.instance.notification(IdiomController.instance.Esperar() + " " + difHour + " " + IdiomController.instance.Minutos(),string.Empty);
+				LogrosControler.instance.notification(IdiomController.instance.Esperar() + " " + difHour + " " + IdiomController.instance.Horas(),string.Empty);
 			}
 		}
 		else{

@@ -76,9 +76,8 @@ public class EffectsController : MonoBehaviour {
 
 			GameObject TemporalyObjectBomb = Instantiate (EfectoExplosion, new Vector3 (BombPosition.x, BombPosition.y, 1f), Quaternion.identity) as GameObject;
 			
-			// Destroy timing uses the hit prefab's duration, not the explosion's, so the
-			// explosion's own length doesn't affect when it is removed.
-			yield return new WaitForSeconds (EfectoGolpe.GetComponent<ParticleSystem>().duration);
+			// Lifetime comes from the explosion prefab's particle duration.
+			yield return new WaitForSeconds (EfectoExplosion.GetComponent<ParticleSystem>().duration);
 			Destroy (TemporalyObjectBomb.gameObject);
 
 
@@ -86,7 +85,7 @@ public class EffectsController : MonoBehaviour {
 
 			GameObject TemporalyObjectBomb = Instantiate (EfectoExplosion, new Vector3 (BombPosition.x, BombPosition.y, 1f), Quaternion.identity) as GameObject;
 			
-			yield return new WaitForSeconds (EfectoGolpe.GetComponent<ParticleSystem>().duration);
+			yield return new WaitForSeconds (EfectoExplosion.GetComponent<ParticleSystem>().duration);
 			Destroy (TemporalyObjectBomb.gameObject);
 
 		}
@@ -118,7 +117,7 @@ public class EffectsController : MonoBehaviour {
 		
 
 
-		yield return new WaitForSeconds (EfectoGolpe.GetComponent<ParticleSystem>().duration);
+		yield return new WaitForSeconds (EfectoExplosion.GetComponent<ParticleSystem>().duration);
 		Destroy (TemporalyObjectBomb.gameObject);
 
 	}

@@ -303,6 +303,11 @@ public class LeaderBoardController : MonoBehaviour {
 	}
 
 	public void openAchivements() {
+		if (Social.localUser.authenticated) {
+			GooglePlayGames.PlayGamesPlatform.Instance.ShowAchievementsUI ();
+		} else {
+			logInandLogOutGooglePlayGames ();
+		}
 	}
 	
 	/// <summary>

@@ -141,8 +141,7 @@ public class LogrosControler : MonoBehaviour {
 
 			
 				// Starts the displayed count at the old total and steps by 4 every 0.1s; a 10-coin
-				// reward shows old, old+4, old+8 and then stops, so the last shown value can fall
-				// short of the real total.
+				// reward shows old, old+4, old+8 and then the real total.
 				int gameCoins = GameController.instance.coins - (int)numMonedas[LogroDesbloqueadoTemp]; 
 
 
@@ -155,6 +154,7 @@ public class LogrosControler : MonoBehaviour {
 
 					gameCoins += 4; 
 				}
+				textoMonedas.text = GameController.instance.coins.ToString("F0"); 
 
 
 

@@ -585,11 +585,11 @@ public class MainMenuController : MonoBehaviour {
 
 
 			if(System.DateTime.Now.Hour < GameController.instance.DateTimeForPostingOnFacebook.Hour){
-				// This is a difference of hours, yet it is shown with the minutes label. Share at
-				// 18:00, now 09:00 next day: the value is 9.
+				// A difference of hours, shown with the hours label. Share at 18:00, now 09:00 next
+				// day: the value is 9.
 				int minutos = GameController.instance.DateTimeForPostingOnFacebook.Hour - System.DateTime.Now.Hour;
 
-				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Minutos(), "");
+				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Horas(), "");
 
 			}
 
@@ -626,7 +626,7 @@ public class MainMenuController : MonoBehaviour {
 			if(System.DateTime.Now.Hour < GameController.instance.DateTimeForPostingOnTwitter.Hour){
 				int minutos = GameController.instance.DateTimeForPostingOnTwitter.Hour - System.DateTime.Now.Hour;
 				
-				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Minutos(), "");
+				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Horas(), "");
 			}
 			
 			

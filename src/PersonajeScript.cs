@@ -55,7 +55,7 @@ public class PersonajeScript : MonoBehaviour {
 					muerto = true;
 				}else if(gameObject.tag == "Bomba"){
 					AudioController.instance.bomba();
-					StartCoroutine(EffectsController.instance.Explosion(gameObject.transform.position)); //Necesitamos la posicion para la funcion
+					EffectsController.instance.StartCoroutine(EffectsController.instance.Explosion(gameObject.transform.position)); //Necesitamos la posicion para la funcion
 					GamePlayController.instance.SetSumPuntuacion(-500); //Al darle a una bomba resta puntos
 					GamePlayController.instance.Lifes(1); //Resta una vida
 					muerto = true;

@@ -97,6 +97,10 @@ public static class Game {
 		return UnityEngine.Object.FindObjectsOfType<GameObject> ().Any (o => o.name == name);
 	}
 
+	public static bool Shown (GameObject o) {
+		return UnityEngine.Object.FindObjectsOfType<GameObject> ().Contains (o);
+	}
+
 	public static string TextOf (string name) {
 		return Find (name).GetComponent<Text> ().text;
 	}
