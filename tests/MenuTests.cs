@@ -130,8 +130,8 @@ public class MenuTests {
 		Assert.Equal ("MedallaOro", Game.Find ("MedallaLogro4").GetComponent<Image> ().sprite.name);
 		Assert.Equal ("MedallaSilueta", Game.Find ("MedallaLogro5").GetComponent<Image> ().sprite.name);
 		Assert.Equal ("Completa el nivel 30", Game.TextOf ("TextoLogro4"));
-		Assert.False (Game.Find ("TextoLogro4").transform.GetChild (0).gameObject.activeSelf);
-		Assert.True (Game.Find ("TextoLogro5").transform.GetChild (0).gameObject.activeSelf);
+		Assert.False (Game.Shown (Game.Find ("TextoLogro4").transform.GetChild (0).gameObject));
+		Assert.True (Game.Shown (Game.Find ("TextoLogro5").transform.GetChild (0).gameObject));
 		Assert.Equal ("1000", Game.TextOf ("MonedasLogro2"));
 		Assert.Equal ("50", Game.TextOf ("MonedasLogro3"));
 		Assert.Equal ("900", Game.TextOf ("MonedasLogro20"));

@@ -83,11 +83,7 @@ namespace UnityEngine {
 			get { return this; }
 		}
 
-		public bool activeSelf {
-			get { return active; }
-		}
-
-		public bool activeInHierarchy {
+		internal bool activeInHierarchy {
 			get { return active && (ownTransform.parent == null || ownTransform.parent.gameObject.activeInHierarchy); }
 		}
 
@@ -177,7 +173,7 @@ namespace UnityEngine {
 		[NonSerialized] Transform parentTransform;
 		[NonSerialized] internal readonly List<Transform> children = new List<Transform> ();
 		public Vector3 localPosition;
-		public float rotationZ;
+		internal float rotationZ;
 
 		public Vector3 position {
 			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
@@ -200,10 +196,6 @@ namespace UnityEngine {
 				}
 				position = world;
 			}
-		}
-
-		public int childCount {
-			get { return children.Count; }
 		}
 
 		public Transform GetChild (int index) {
