@@ -126,7 +126,7 @@ public class LevelTests {
 		Assert.Equal (0f, Time.timeScale);
 		Host.Wait (3);
 		Assert.Equal ("2", Game.TextOf ("numMonedasGanadas"));
-		Assert.Equal (1f, Game.Find ("Estrella2").GetComponent<Image> ().color.a);
+		Assert.Equal (score > 3000 * 2 / 1.75f ? 1f : 0f, Game.Find ("Estrella2").GetComponent<Image> ().color.a);
 		Game.Run ("press botonPasarNivel", "wait 0.02");
 		Assert.Equal ("MenuNiveles", Application.loadedLevelName);
 		GameController saved = Game.Saved ();
