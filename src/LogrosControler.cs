@@ -115,6 +115,8 @@ public class LogrosControler : MonoBehaviour {
 				// through.
 				GameController.instance.archievements [LogroDesbloqueadoTemp] = true;
 
+				int logroMostrado = LogroDesbloqueadoTemp; 
+
 				string[] textoDelLogro = IdiomController.instance.Logros();
 
 
@@ -133,7 +135,7 @@ public class LogrosControler : MonoBehaviour {
 
 				// Coins are added and saved before the animation, so the reward persists even if
 				// the count-up is interrupted.
-				GameController.instance.coins += (int)numMonedas[LogroDesbloqueadoTemp]; 
+				GameController.instance.coins += (int)numMonedas[logroMostrado]; 
 
 				GameController.instance.Save (); 
 
@@ -142,7 +144,7 @@ public class LogrosControler : MonoBehaviour {
 			
 				// Starts the displayed count at the old total and steps by 4 every 0.1s; a 10-coin
 				// reward shows old, old+4, old+8 and then the real total.
-				int gameCoins = GameController.instance.coins - (int)numMonedas[LogroDesbloqueadoTemp]; 
+				int gameCoins = GameController.instance.coins - (int)numMonedas[logroMostrado]; 
 
 
 

@@ -23,6 +23,16 @@ public class AchievementTests {
 	}
 
 	[Fact]
+	public void TwoAchievementsDueTogetherEachAddTheirOwnCoins () {
+		Game.ToMenu ();
+		Game.Data.levels [10] = Game.Data.levels [30] = true;
+		Host.Wait (8);
+		GameController saved = Game.Saved ();
+		Assert.True (saved.archievements [2] && saved.archievements [3]);
+		Assert.Equal (50 + 100, saved.coins);
+	}
+
+	[Fact]
 	public void BossFeatIsEarnedOnTheWayBackFromTheLevel () {
 		Level.Start (20);
 		Level.Kill (Level.Next (10, "JefeCaramelo"));
