@@ -148,7 +148,7 @@ public class GamePlayController : MonoBehaviour {
 		} else if (vidas == 1) {
 			bombLifes [0].color = new Color (1, 1, 1, 0.3f);
 			bombLifes [1].color = new Color (1, 1, 1, 0.3f);
-		} else if (vidas == 0) {
+		} else if (vidas <= 0) {
 			bombLifes [0].color = new Color (1, 1, 1, 0.3f);
 			bombLifes [1].color = new Color (1, 1, 1, 0.3f);
 			bombLifes [2].color = new Color (1, 1, 1, 0.3f);
@@ -1173,10 +1173,9 @@ public class GamePlayController : MonoBehaviour {
 					yield return null;
 				}
 			}
-		} 
-		// Checked even while the countdown is still running, so killing the boss ends the level
-		// early.
-		if (jefeMuerto) {
+		} else if (jefeMuerto) {
+			// Checked while the countdown is still running, so killing the boss ends the level
+			// early.
 			AudioController.instance.ganar ();
 			menuGanador.gameObject.SetActive (true);
 			StartCoroutine (conseguirEstrellas ());
@@ -1208,12 +1207,13 @@ public class GamePlayController : MonoBehaviour {
 			}
 			score.color = new Color (0.2f, 0.2f, 0.2f, 1);
 			tiempoText.color = new Color (0.2f, 0.2f, 0.2f, 1);
+			botonPauseImage.interactable = false;
 			Time.timeScale = 0;
 			yield return null;
 		}
 
 		// Losing all three lives ends the level at once, whatever the countdown says.
-		if (vidas == 0) {
+		if (vidas <= 0) {
 			AudioController.instance.perder ();
 			MenuPerdedor.gameObject.SetActive (true);
 			panel.color = new Color (0.2f, 0.2f, 0.2f, 1);
@@ -1235,6 +1235,7 @@ public class GamePlayController : MonoBehaviour {
 			score.color = new Color (0.2f, 0.2f, 0.2f, 1);
 			tiempoText.color = new Color (0.2f, 0.2f, 0.2f, 1);
 			textoPerdedor.text = IdiomController.instance.levelTextLosser() + "\n" + IdiomController.instance.scoreWithIdiom() + ": " + puntuacion.ToString ("F0");
+			botonPauseImage.interactable = false;
 			Time.timeScale = 0;
 			GameController.instance.Save ();
 			yield return null;

@@ -79,8 +79,8 @@ public class JefeScript : MonoBehaviour {
 	IEnumerator isTouchedThisObject () {
 		yield return StartCoroutine(mycoroutine.realWaitForSeconds(0.001f));
 		// A tap from either input costs one health point and adds 100 to the score.
-		if(TouchController.instance.touchedObject == gameObject || MouseDebugController.instance.MethodMouse() == gameObject) {	//Comprobacion del touch de la pantalla
-			if(!muerto){
+		if(TouchController.instance.touchedObject == gameObject) {	//Comprobacion del touch de la pantalla
+			if(!muerto && vida > 0){
 				AudioController.instance.golpe();
 				vida -= 1;		//Le resta vida en funcion del ataque
 				print(vida);

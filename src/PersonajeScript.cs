@@ -44,7 +44,7 @@ public class PersonajeScript : MonoBehaviour {
 //con el metodo de MouseDebugController
 	IEnumerator isTouchedThisObject () {
 		yield return StartCoroutine(mycoroutine.realWaitForSeconds(0.001f));
-		if(TouchController.instance.touchedObject == gameObject || MouseDebugController.instance.MethodMouse() == gameObject) {
+		if(TouchController.instance.touchedObject == gameObject) {
 			if(!muerto){
 				// A normal character swaps its sprite, scores 100 and stays in the scene. A bomb
 				// takes off 500 points and one life, explodes and is destroyed.

@@ -25,10 +25,6 @@ public class SocialMediaControler : MonoBehaviour
 		
 		MakeSingleton();
 		
-		// Assigned again after MakeSingleton, so a duplicate being destroyed still replaces the
-		// static reference.
-		instance = this;
-		
 
 		
 

@@ -23,11 +23,31 @@ public class BossTests {
 		Assert.Equal (new Color (1, 1, 1, 1), sprite.color);
 		Assert.Equal (16, Level.Kill (boss));
 		Assert.True (boss.transform.GetChild (0).GetComponent<SpriteRenderer> ().enabled);
+		int score = Level.Score ();
+		Assert.True (Level.Tap (boss));
+		Assert.Equal (score, Level.Score ());
 		Host.Wait (5.2f);
 		Assert.True (Game.Shown ("menuGanador"));
+		Assert.False (Host.Press ("botonPause"));
 		GameController saved = Game.Saved ();
 		Assert.Equal (2000 * 60, saved.highScoreOfLevels [9]);
 		Assert.True (saved.levels [10]);
+	}
+
+	[Fact]
+	public void BossKilledInTheLastSecondsWinsOnceWhenTheTimeRunsOut () {
+		Level.Start (10);
+		GameObject boss = Level.Next (10, "JefeGalleta");
+		for (int taps = 1; taps < 20; taps++) {
+			Assert.True (Level.Tap (boss));
+		}
+		while (Game.TextOf ("tiempoText") != "2") {
+			Host.Wait (0.02f);
+		}
+		Assert.True (Level.Tap (boss));
+		Host.Wait (7.5f);
+		Assert.True (Game.Shown ("menuGanador"));
+		Assert.Equal (20, Game.Saved ().coins);
 	}
 
 	[Fact]

@@ -48,10 +48,11 @@ public static class Level {
 	}
 
 	/// <summary>
-	/// Taps the object where the screen shows it, at a point no other object covers; waits for
-	/// such a point. Returns false if the object is gone first.
+	/// Taps the object, or clicks it with the command "click", where the screen shows it, at a
+	/// point no other object covers; waits for such a point. Returns false if the object is gone
+	/// first.
 	/// </summary>
-	public static bool Tap (GameObject target) {
+	public static bool Tap (GameObject target, string command = "tap") {
 		for (int frame = 0; frame < 500; frame++) {
 			BoxCollider2D box = Box (target);
 			if (box == null || !Game.Shown (target)) {
@@ -63,7 +64,7 @@ public static class Level {
 				var point = new Vector2 (centre.x + (i % 5 - 2) * box.size.x / 6, centre.y + (i / 5 - 2) * box.size.y / 6);
 				if (OnScreen (point) && Physics2D.OverlapPoint (point) == box && !others.Any (o => Near (o, point))) {
 					Vector3 s = Camera.main.WorldToScreenPoint (point);
-					Host.Run (string.Format (CultureInfo.InvariantCulture, "tap {0} {1}", s.x, s.y));
+					Host.Run (string.Format (CultureInfo.InvariantCulture, command + " {0} {1}", s.x, s.y));
 					return true;
 				}
 			}

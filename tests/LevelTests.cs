@@ -151,5 +151,23 @@ public class LevelTests {
 		Assert.True (Game.Shown ("MenuPerdedor"));
 		Assert.Equal (0f, Time.timeScale);
 		Assert.Empty (Level.Targets (8));
+		Assert.False (Host.Press ("botonPause"));
+
+		// In slow motion two clicked bombs can take the last life and one more in one physics step.
+		Level.Start (7, Game.folder);
+		Assert.True (Level.Tap (Level.Next (9)));
+		Assert.True (Level.Tap (Level.Next (9)));
+		GameObject[] bombs = Level.Targets (9);
+		for (int frame = 0; frame < 3000 && bombs.Length < 2; frame++) {
+			Host.Wait (0.02f);
+			bombs = Level.Targets (9);
+		}
+		Game.Press ("buttonRalentizarTiempo");
+		int effects = Object.FindObjectsOfType<GameObject> ().Count (o => o.name == "EfectoGolpe(Clone)");
+		Assert.True (Level.Tap (bombs [0], "click"));
+		Assert.Equal (effects + 1, Object.FindObjectsOfType<GameObject> ().Count (o => o.name == "EfectoGolpe(Clone)"));
+		Assert.True (Level.Tap (bombs [1], "click"));
+		Host.Wait (0.2f);
+		Assert.True (Game.Shown ("MenuPerdedor"));
 	}
 }
