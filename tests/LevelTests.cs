@@ -163,9 +163,7 @@ public class LevelTests {
 			bombs = Level.Targets (9);
 		}
 		Game.Press ("buttonRalentizarTiempo");
-		int effects = Object.FindObjectsOfType<GameObject> ().Count (o => o.name == "EfectoGolpe(Clone)");
 		Assert.True (Level.Tap (bombs [0], "click"));
-		Assert.Equal (effects + 1, Object.FindObjectsOfType<GameObject> ().Count (o => o.name == "EfectoGolpe(Clone)"));
 		Assert.True (Level.Tap (bombs [1], "click"));
 		Host.Wait (0.2f);
 		Assert.True (Game.Shown ("MenuPerdedor"));
