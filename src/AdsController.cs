@@ -83,10 +83,10 @@ public class AdsController : MonoBehaviour {
 		System.DateTime currentime = System.DateTime.Now;
 		// Counts calendar days between the two dates and ignores the time of day. A watch at 23:00
 		// yesterday already counts as one day.
-		int temporalyTime = (currentime.Date - GameController.instance.DateTimeForWatchVideoRewarded.Date).Days; 
-		int difHour, differenceTimeMinutes;
+		int differenceDays = (currentime.Date - GameController.instance.DateTimeForWatchVideoRewarded.Date).Days; 
+		int difHour, differenceTimeHours;
 		System.TimeSpan timdif;
-		if(temporalyTime >= 2){
+		if(differenceDays >= 2){
 			if(Advertisement.IsReady()){
 				var Option = new ShowOptions{resultCallback = result => {
 				if (result == ShowResult.Finished) //Caso para cuando se completa el anuncio
@@ -109,7 +109,7 @@ public class AdsController : MonoBehaviour {
 				};
 				Advertisement.Show(null,Option);
 			}
-		}else if(temporalyTime == 1){
+		}else if(differenceDays == 1){
 			// One day apart means the ad is allowed once the current hour reaches the hour of the
 			// last watch. Example: watched at 15:40, allowed again from 15:00 the next day.
 			if(System.DateTime.Now.Hour >= GameController.instance.DateTimeForWatchVideoRewarded.Hour){
@@ -144,8 +144,8 @@ public class AdsController : MonoBehaviour {
 			// The same day, or any negative day count, lands here. Example: watched at 9:30 and
 			// now 14:45 is 5 whole hours, which shows 19.
 			timdif =  System.DateTime.Now.TimeOfDay - GameController.instance.DateTimeForWatchVideoRewarded.TimeOfDay;
-			differenceTimeMinutes = 24 - timdif.Hours;
-			LogrosControler.instance.notification(IdiomController.instance.Esperar() + " " + differenceTimeMinutes + " " + IdiomController.instance.Horas(),string.Empty);
+			differenceTimeHours = 24 - timdif.Hours;
+			LogrosControler.instance.notification(IdiomController.instance.Esperar() + " " + differenceTimeHours + " " + IdiomController.instance.Horas(),string.Empty);
 		}
 	}
 }

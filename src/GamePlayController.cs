@@ -2224,11 +2224,11 @@ public class GamePlayController : MonoBehaviour {
 		calculateTime (4, true);
 	}
 	/// <summary>
-	/// Level 100 spawns its bosses through numerator100; bombCreator skips its own boss spawn when
+	/// Level 100 spawns its bosses through jefesCreator; bombCreator skips its own boss spawn when
 	/// nivel is 100.
 	/// </summary>
 	public void level100(){
-		StartCoroutine (numerator100());
+		StartCoroutine (jefesCreator());
 		StartCoroutine (bombCreator (80, 15, 1f, 0.6f, true, false, false, false, 1, new Vector2 (0, 0), 9));
 		StartCoroutine (bombCreator (80, 5, 1f, 0.6f, false, false, false, true, 0, new Vector2 (150, 0), 8));
 		StartCoroutine (bombCreator (80, 5, 1f, 0.6f, false, false, true, false, 0, new Vector2 (-150, 0), 8));
@@ -2240,7 +2240,7 @@ public class GamePlayController : MonoBehaviour {
 	/// Level 100 spawns bosses 0 to 9 one after another. Each boss appears only after jefesDestroy
 	/// reaches its index, and each index spawns once because of localjefe.
 	/// </summary>
-	private IEnumerator numerator100() {
+	private IEnumerator jefesCreator() {
 		yield return new WaitForSeconds (3);
 		bool[] localjefe = new bool[10];
 		for (int j = 0; j < localjefe.Length; j++) {

@@ -267,7 +267,7 @@ public class LeaderBoardController : MonoBehaviour {
 		// Gives other singletons such as LogrosControler and IdiomController time to start,
 		// because the failure path uses both.
 		yield return new WaitForSeconds (2f);
-		logInandLogOutGooglePlayGames ();
+		logInGooglePlayGames ();
 	}
 	
 	// Update is called once per frame
@@ -298,7 +298,7 @@ public class LeaderBoardController : MonoBehaviour {
             checkIfPublishScore();
             GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI ();
 		} else {
-			logInandLogOutGooglePlayGames ();
+			logInGooglePlayGames ();
 		}
 	}
 
@@ -306,7 +306,7 @@ public class LeaderBoardController : MonoBehaviour {
 		if (Social.localUser.authenticated) {
 			GooglePlayGames.PlayGamesPlatform.Instance.ShowAchievementsUI ();
 		} else {
-			logInandLogOutGooglePlayGames ();
+			logInGooglePlayGames ();
 		}
 	}
 	
@@ -314,7 +314,7 @@ public class LeaderBoardController : MonoBehaviour {
 	/// Does nothing when already signed in, so repeated calls start no extra sign-in. On failure
 	/// the player sees a localized message, with an empty second argument.
 	/// </summary>
-	public void logInandLogOutGooglePlayGames() {
+	public void logInGooglePlayGames() {
 		if (Social.localUser.authenticated) {
 		} else {
 			Social.localUser.Authenticate((bool success) => {

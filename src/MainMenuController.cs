@@ -587,9 +587,9 @@ public class MainMenuController : MonoBehaviour {
 			if(System.DateTime.Now.Hour < GameController.instance.DateTimeForPostingOnFacebook.Hour){
 				// A difference of hours, shown with the hours label. Share at 18:00, now 09:00 next
 				// day: the value is 9.
-				int minutos = GameController.instance.DateTimeForPostingOnFacebook.Hour - System.DateTime.Now.Hour;
+				int horas = GameController.instance.DateTimeForPostingOnFacebook.Hour - System.DateTime.Now.Hour;
 
-				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Horas(), "");
+				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ horas + " " + IdiomController.instance.Horas(), "");
 
 			}
 
@@ -601,8 +601,8 @@ public class MainMenuController : MonoBehaviour {
 			// label.
 			System.TimeSpan dif = System.DateTime.Now.TimeOfDay - GameController.instance.DateTimeForPostingOnFacebook.TimeOfDay;
 
-			int tiempaoParaEsperar = 24 - dif.Hours;
-			LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ tiempaoParaEsperar + " " + IdiomController.instance.Horas(), "");
+			int tiempoParaEsperar = 24 - dif.Hours;
+			LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ tiempoParaEsperar + " " + IdiomController.instance.Horas(), "");
 
 
 		}
@@ -624,9 +624,9 @@ public class MainMenuController : MonoBehaviour {
 			
 
 			if(System.DateTime.Now.Hour < GameController.instance.DateTimeForPostingOnTwitter.Hour){
-				int minutos = GameController.instance.DateTimeForPostingOnTwitter.Hour - System.DateTime.Now.Hour;
+				int horas = GameController.instance.DateTimeForPostingOnTwitter.Hour - System.DateTime.Now.Hour;
 				
-				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ minutos + " " + IdiomController.instance.Horas(), "");
+				LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ horas + " " + IdiomController.instance.Horas(), "");
 			}
 			
 			
@@ -634,8 +634,8 @@ public class MainMenuController : MonoBehaviour {
 			
 			System.TimeSpan dif = System.DateTime.Now.TimeOfDay - GameController.instance.DateTimeForPostingOnTwitter.TimeOfDay;
 			
-			int tiempaoParaEsperar = 24 - dif.Hours;
-			LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ tiempaoParaEsperar + " " + IdiomController.instance.Horas(), "");
+			int tiempoParaEsperar = 24 - dif.Hours;
+			LogrosControler.instance.notification(IdiomController.instance.Esperar() +" "+ tiempoParaEsperar + " " + IdiomController.instance.Horas(), "");
 			
 			
 		}
