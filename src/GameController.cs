@@ -160,7 +160,7 @@ public class GameController : MonoBehaviour {
 			}
 		}
 		catch(System.Exception e){
-			Debug.Log(string.Empty+e.ToString ());
+			Debug.Log(e.ToString ());
 		}
 		finally{
 			if(file != null){
@@ -188,7 +188,7 @@ public class GameController : MonoBehaviour {
 			data =(GameData)bf.Deserialize(file);
 		}
 		catch(System.Exception e){
-			Debug.Log(string.Empty+e.ToString ());
+			Debug.Log(e.ToString ());
 		}
 		finally{
 			if(file != null){

@@ -1417,7 +1417,7 @@ public class GamePlayController : MonoBehaviour {
 	private void EarnCoinsWithLevel() {
 		if (nivel > 70 && nivel < 100) {
 			MonedasWin = 5 * nivel;
-			GameController.instance.coins += 5 * nivel;
+			GameController.instance.coins += MonedasWin;
 		}else if (nivel == 100) {
 			MonedasWin = 1000;
 			GameController.instance.coins += MonedasWin;

@@ -360,20 +360,14 @@ public class LeaderBoardController : MonoBehaviour {
     {
         if (Social.localUser.authenticated)
         {
-            // auxRanking advances once per pass, so it always equals i and maps each level's score
-            // to its own leaderboard.
-            int auxRanking = 0;
-
             for (int i = 0; i < RankingsOrden.Length; i++)
             {
                 // Levels with a score of zero or less are skipped, so only levels that have been
                 // scored are posted.
                 if (GameController.instance.highScoreOfLevels[i] > 0)
                 {
-                    ReportScore(GameController.instance.highScoreOfLevels[i], auxRanking);
+                    ReportScore(GameController.instance.highScoreOfLevels[i], i);
                 }
-
-                auxRanking++;
             }
         }
     }

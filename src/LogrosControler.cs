@@ -120,12 +120,10 @@ public class LogrosControler : MonoBehaviour {
 				string[] textoDelLogro = IdiomController.instance.Logros();
 
 
-				string TempText = IdiomController.instance.LogrosTextoCON () + " \" " + textoDelLogro[LogroDesbloqueadoTemp] + " \" " + IdiomController.instance.LogrosTextoDesbloqueadoCON ();
-
 				Debug.Log (textoLogroDesc.name); 
 
 			
-				textoLogroDesc.text = TempText;
+				textoLogroDesc.text = IdiomController.instance.LogrosTextoCON () + " \" " + textoDelLogro[LogroDesbloqueadoTemp] + " \" " + IdiomController.instance.LogrosTextoDesbloqueadoCON ();
 
 				textoMonedas.text = GameController.instance.coins.ToString("F0"); 
 

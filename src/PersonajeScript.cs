@@ -110,18 +110,16 @@ public class PersonajeScript : MonoBehaviour {
 	void igualarGravedad () { //Al tener trozos dependientes de su padre, si no se le da su mismo gravedad no podra caer correctamente
 		if(gameObject.tag == "Piruleta"){
 			for(int i = 0;i < 3;i++){
-				GameObject[] temporalyObject = new GameObject[3];
-				temporalyObject[i] = gameObject.transform.GetChild(i).gameObject;//Cogemos los hijos del personaje
-				temporalyObject[i].GetComponent<Rigidbody2D>().gravityScale = gameObject.GetComponent<Rigidbody2D>().gravityScale; //Les ponemos la misma gravedad
-				temporalyObject[i].GetComponent<Rigidbody2D>().AddForce(GamePlayController.instance.addforce); //Les hace salir disparados como el padre
+				GameObject temporalyObject = gameObject.transform.GetChild(i).gameObject;//Cogemos los hijos del personaje
+				temporalyObject.GetComponent<Rigidbody2D>().gravityScale = gameObject.GetComponent<Rigidbody2D>().gravityScale; //Les ponemos la misma gravedad
+				temporalyObject.GetComponent<Rigidbody2D>().AddForce(GamePlayController.instance.addforce); //Les hace salir disparados como el padre
 			}
 		}
 		if(gameObject.tag == "Galleta"){
 			for(int i = 0;i < 9;i++){
-				GameObject[] temporalyObject = new GameObject[9];
-				temporalyObject[i] = gameObject.transform.GetChild(i).gameObject;
-				temporalyObject[i].GetComponent<Rigidbody2D>().gravityScale = gameObject.GetComponent<Rigidbody2D>().gravityScale;
-				temporalyObject[i].GetComponent<Rigidbody2D>().AddForce(GamePlayController.instance.addforce);
+				GameObject temporalyObject = gameObject.transform.GetChild(i).gameObject;
+				temporalyObject.GetComponent<Rigidbody2D>().gravityScale = gameObject.GetComponent<Rigidbody2D>().gravityScale;
+				temporalyObject.GetComponent<Rigidbody2D>().AddForce(GamePlayController.instance.addforce);
 			}
 		}
 	}
