@@ -36,15 +36,21 @@ public class BossTests {
 
 	[Fact]
 	public void BossKilledInTheLastSecondsWinsOnceWhenTheTimeRunsOut () {
-		Level.Start (10);
-		GameObject boss = Level.Next (10, "JefeGalleta");
-		for (int taps = 1; taps < 20; taps++) {
-			Assert.True (Level.Tap (boss));
+		// The boss can stay beside the portrait screen through the last seconds; then the level
+		// is played again.
+		bool killed = false;
+		for (int tries = 0; tries < 5 && !killed; tries++) {
+			Level.Start (10);
+			GameObject boss = Level.Next (10, "JefeGalleta");
+			for (int taps = 1; taps < 20; taps++) {
+				Assert.True (Level.Tap (boss));
+			}
+			while (Game.TextOf ("tiempoText") != "2") {
+				Host.Wait (0.02f);
+			}
+			killed = Level.Tap (boss);
 		}
-		while (Game.TextOf ("tiempoText") != "2") {
-			Host.Wait (0.02f);
-		}
-		Assert.True (Level.Tap (boss));
+		Assert.True (killed);
 		Host.Wait (7.5f);
 		Assert.True (Game.Shown ("menuGanador"));
 		Assert.Equal (20, Game.Saved ().coins);

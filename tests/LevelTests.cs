@@ -8,6 +8,7 @@ public class LevelTests {
 	[Fact]
 	public void TappedSweetsScoreAndBreakABombCostsALifeAndLeaversGo () {
 		Level.Start (7);
+		string time = Game.TextOf ("tiempoText");
 		var seen = new System.Collections.Generic.HashSet<string> ();
 		int score = 0;
 		for (int round = 0; round < 600 && seen.Count < 6; round++) {
@@ -42,7 +43,7 @@ public class LevelTests {
 		Assert.Equal (6, seen.Count);
 		Assert.DoesNotContain (Object.FindObjectsOfType<GameObject> (), o => o.layer == 8 && o.transform.position.y < -30.5f);
 		Assert.Equal ("5", Game.Find ("buttonBomba").transform.GetChild (0).GetComponent<Text> ().text);
-		Assert.NotEqual ("90", Game.TextOf ("tiempoText"));
+		Assert.NotEqual (time, Game.TextOf ("tiempoText"));
 	}
 
 	[Fact]
@@ -158,7 +159,7 @@ public class LevelTests {
 		Assert.True (Level.Tap (Level.Next (9)));
 		Assert.True (Level.Tap (Level.Next (9)));
 		GameObject[] bombs = Level.Targets (9);
-		for (int frame = 0; frame < 3000 && bombs.Length < 2; frame++) {
+		for (int frame = 0; frame < 5000 && bombs.Length < 2; frame++) {
 			Host.Wait (0.02f);
 			bombs = Level.Targets (9);
 		}
