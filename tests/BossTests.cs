@@ -61,7 +61,7 @@ public class BossTests {
 		Level.Start (100);
 		string[] order = { "JefeGalleta", "JefeCaramelo", "JefeTarrina", "JefeBatido", "JefeTarta", "JefeMagdalena", "JefeTortitas", "JefeDonut", "JefePolo", "JefePiruleta" };
 		foreach (string tag in order) {
-			GameObject boss = Level.Next (10, tag, 60);
+			GameObject boss = Level.Next (10, tag);
 			if (tag == "JefeMagdalena") {
 				Vector3 at = boss.transform.position;
 				Assert.Contains (Object.FindObjectsOfType<GameObject> (), o => o.tag == "Bomba" && System.Math.Abs (o.transform.position.y - at.y) < 1);
