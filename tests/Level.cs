@@ -34,10 +34,10 @@ public static class Level {
 	}
 
 	/// <summary>
-	/// Waits until an object on that layer shows, with that tag if one is given.
+	/// Waits up to a minute until an object on that layer shows, with that tag if one is given.
 	/// </summary>
-	public static GameObject Next (int layer, string tag = null, float seconds = 60) {
-		for (int i = 0; i < seconds * 50; i++) {
+	public static GameObject Next (int layer, string tag = null) {
+		for (int i = 0; i < 60 * 50; i++) {
 			GameObject found = Targets (layer).FirstOrDefault (o => tag == null || o.tag == tag);
 			if (found != null) {
 				return found;
